@@ -145,22 +145,22 @@ namespace Google2u
 				retStr = _Commentary.ToString();
 				break;
 				case 2:
-				retStr = _Commentary_VO_ID.ToString();
+				retStr = string.Join("|", _Commentary_VO_ID.ToArray());
 				break;
 				case 3:
 				retStr = _Choice.ToString();
 				break;
 				case 4:
-				retStr = _Atom.ToString();
+				retStr = string.Join("|", _Atom.ToArray());
 				break;
 				case 5:
-				retStr = _Cloud.ToString();
+				retStr = string.Join("|", _Cloud.ToArray());
 				break;
 				case 6:
-				retStr = _HandLeft.ToString();
+				retStr = string.Join("|", _HandLeft.ToArray());
 				break;
 				case 7:
-				retStr = _HandRight.ToString();
+				retStr = string.Join("|", _HandRight.ToArray());
 				break;
 				case 8:
 				retStr = _EnableHand.ToString();
@@ -194,22 +194,22 @@ namespace Google2u
 				retStr = _Commentary.ToString();
 				break;
 				case "Commentary_VO_ID":
-				retStr = _Commentary_VO_ID.ToString();
+				retStr = string.Join("|", _Commentary_VO_ID.ToArray());
 				break;
 				case "Choice":
 				retStr = _Choice.ToString();
 				break;
 				case "Atom":
-				retStr = _Atom.ToString();
+				retStr = string.Join("|", _Atom.ToArray());
 				break;
 				case "Cloud":
-				retStr = _Cloud.ToString();
+				retStr = string.Join("|", _Cloud.ToArray());
 				break;
 				case "HandLeft":
-				retStr = _HandLeft.ToString();
+				retStr = string.Join("|", _HandLeft.ToArray());
 				break;
 				case "HandRight":
-				retStr = _HandRight.ToString();
+				retStr = string.Join("|", _HandRight.ToArray());
 				break;
 				case "EnableHand":
 				retStr = _EnableHand.ToString();
@@ -236,12 +236,12 @@ namespace Google2u
 			string retStr = string.Empty;
 			retStr += "{Type : " + _Type.ToString() + "} ";
 			retStr += "{Commentary : " + _Commentary.ToString() + "} ";
-			retStr += "{Commentary_VO_ID : " + _Commentary_VO_ID.ToString() + "} ";
+			retStr += "{Commentary_VO_ID : " + string.Join("|", _Commentary_VO_ID.ToArray()) + "} ";
 			retStr += "{Choice : " + _Choice.ToString() + "} ";
-			retStr += "{Atom : " + _Atom.ToString() + "} ";
-			retStr += "{Cloud : " + _Cloud.ToString() + "} ";
-			retStr += "{HandLeft : " + _HandLeft.ToString() + "} ";
-			retStr += "{HandRight : " + _HandRight.ToString() + "} ";
+			retStr += "{Atom : " + string.Join("|", _Atom.ToArray()) + "} ";
+			retStr += "{Cloud : " + string.Join("|", _Cloud.ToArray()) + "} ";
+			retStr += "{HandLeft : " + string.Join("|", _HandLeft.ToArray()) + "} ";
+			retStr += "{HandRight : " + string.Join("|", _HandRight.ToArray()) + "} ";
 			retStr += "{EnableHand : " + _EnableHand.ToString() + "} ";
 			retStr += "{EnableTea : " + _EnableTea.ToString() + "} ";
 			retStr += "{EnableFinish : " + _EnableFinish.ToString() + "} ";

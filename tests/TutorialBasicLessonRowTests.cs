@@ -44,6 +44,7 @@ namespace Google2u.Tests
 			IGoogle2uRow row = Build( Cells() );
 			Assert.Equal( 13, row.Length );
 			Assert.Equal( "Intro", row[0] );
+			Assert.Equal( "H|O", row[4] );
 			Assert.Equal( "True", row.GetStringDataByIndex( 8 ) );
 			Assert.Equal( "Greedy", row[12] );
 		}
@@ -52,14 +53,15 @@ namespace Google2u.Tests
 		public void ReadsCellsByName() {
 			IGoogle2uRow row = Build( Cells() );
 			Assert.Equal( "Hello", row.GetStringData( "Commentary" ) );
+			Assert.Equal( "H|O", row.GetStringData( "Atom" ) );
 			Assert.Equal( "2", row.GetStringData( "PlayerToStartIndex" ) );
 		}
 
 		[Fact]
 		public void ToStringWritesEveryColumnInOrder() {
-			string text = Build( Cells() ).ToString();
-			Assert.StartsWith( "{Type : Intro} {Commentary : Hello} ", text );
-			Assert.EndsWith( "{EnableFinish : True} {PlayerToStartIndex : 2} {AIStrategy : Greedy} ", text );
+			Assert.Equal( "{Type : Intro} {Commentary : Hello} {Commentary_VO_ID : vo1|vo2} {Choice : A} {Atom : H|O} "
+				+ "{Cloud : c} {HandLeft : l} {HandRight : r} {EnableHand : True} {EnableTea : False} {EnableFinish : True} "
+				+ "{PlayerToStartIndex : 2} {AIStrategy : Greedy} ", Build( Cells() ).ToString() );
 		}
 
 		[Fact]
