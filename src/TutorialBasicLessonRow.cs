@@ -45,7 +45,7 @@ namespace Google2u
 		/// </summary>
 		public TutorialBasicLessonRow(
 		
-				string __ou,
+			string __ID,
 			string __Type,
 			string __Commentary,
 			string __Commentary_VO_ID,
